@@ -6,9 +6,11 @@ namespace RGL
     /// <summary>
     /// Interaction logic for MainWindow.xaml
     /// </summary>
-    public partial class MainWindow : Window
+    public partial class _Main : Window
     {
-        public MainWindow()
+        public static string Units = "SI";
+
+        public _Main()
         {
             InitializeComponent();
         }
