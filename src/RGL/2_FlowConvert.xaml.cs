@@ -154,6 +154,7 @@ namespace RGL
 
         private void convertFlow2_Click(object sender, RoutedEventArgs e)
         {
+            convertFlow_Click(sender, e);
         }
 
         private void resetFlow2_Click(object sender, RoutedEventArgs e)
