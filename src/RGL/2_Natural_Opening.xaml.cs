@@ -117,7 +117,7 @@ namespace RGL
             }
 
             return double.Parse(Emissivity) * double.Parse(Stefan_Boltzmann) * double.Parse(Area)
-                * (Math.Pow(double.Parse(Case_temp), 4) - Math.Pow(double.Parse(Envir_Temp), 4));
+                * (Math.Pow(Recorder.ConverseTemp(double.Parse(Case_temp)), 4) - Math.Pow(Recorder.ConverseTemp(double.Parse(Envir_Temp)), 4));
         }
 
         private void resetNatural_Click(object sender, RoutedEventArgs e)

@@ -217,7 +217,7 @@ namespace RGL
                 Emissivity = "0.04";   //default
             }
 
-            return double.Parse(Emissivity) * double.Parse(Stefan_Boltzmann) * double.Parse(Area) * (Math.Pow(double.Parse(Case_temp), 4) - Math.Pow(double.Parse(Envir_Temp), 4));
+            return double.Parse(Emissivity) * double.Parse(Stefan_Boltzmann) * double.Parse(Area) * (Math.Pow(Recorder.ConverseTemp(double.Parse(Case_temp)), 4) - Math.Pow(Recorder.ConverseTemp(double.Parse(Envir_Temp)), 4));
 
         }
 
