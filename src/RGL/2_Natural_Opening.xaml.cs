@@ -77,6 +77,13 @@ namespace RGL
                 this.Vertical_Area.Text = _Main.Units.Equals("SI") ? "0.01" : "20.15"; //defalut
             }
 
+            if (!Double.TryParse(this.Case_Temp2.Text, out _) || !Double.TryParse(this.speed2.Text, out _)
+                || !Double.TryParse(this.deltaT2.Text, out _) || !Double.TryParse(this.Hole_Area2.Text, out _))
+            {
+                MessageBox.Show("Check your Input data!");
+                return;
+            }
+
             string rad = getRadHeat(this.Emissivity.Text, this.Stefan_Boltzmann.Text, this.Case_Area.Text,
                                   this.Case_Temp2.Text, this.Envir_Temp.Text).ToString();
             //Rad_heat2用这个rad

@@ -84,6 +84,11 @@ namespace RGL
                 this.Envir_Temp.Text = "25"; //赋予初始值        
 
             }
+            if (!Double.TryParse(this.Case_Temp2.Text, out _))
+            {
+                MessageBox.Show("Check your Input data!");
+                return;
+            }
             //初始化第二个模块的参数
             string rad = getRadHeat(this.Emissivity.Text, this.Stefan_Boltzmann.Text, this.Case_Area.Text,
                                   this.Case_Temp2.Text, this.Envir_Temp.Text).ToString();
