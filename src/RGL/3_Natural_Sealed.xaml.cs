@@ -120,7 +120,7 @@ namespace RGL
 
             string verCofficient = Recorder.getCase_Cofficient(
                 Double.Parse(this.Case_Temp2.Text), Double.Parse(this.Envir_Temp.Text),
-                Double.Parse(this.Up_Area.Text),
+                Double.Parse(this.Vertical_Area.Text),
                 Double.Parse(this.Suface_HeatFlux.Text)).ToString();
             this.VerCase_cofficient.Text = verCofficient + "(W/m.K)";
 
