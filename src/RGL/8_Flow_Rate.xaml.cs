@@ -35,7 +35,7 @@ namespace RGL
                     {//全部有值
                     SensibleHeat.getSensibleHeatByDeltaT(cp1.Text, power1.Text);
 
-                    deltaT1.Text += "dgree";  //名称匹配 防止出错
+                    deltaT1.Text = Math.Round(SensibleHeat.delatT, 3) + "degree";  //名称匹配 防止出错
 
                     flowMin1.Text = (SensibleHeat.getFlowRate(
                                      SensibleHeat.power,
@@ -173,7 +173,7 @@ namespace RGL
             //根据功率是否输入决定是否调用 SensibleHeat.getSensibleHeat
 
 
-            if(cp3.Text != null && cp3.Text != "" && cp3.Text !=" ")
+            if(cp3.Text != null && cp3.Text != "" && cp3.Text !=" " && (power3.Text == null || power3.Text == "" || power3.Text == " "))
             {
                 SensibleHeat.getSensibleHeat(double.Parse(cp3.Text));
                 deltaT3.Text = Math.Round(SensibleHeat.delatT, 3).ToString() + "degree";
@@ -194,7 +194,7 @@ namespace RGL
                      SensibleHeat.sensibleHeat,
                      SensibleHeat.delatT, double.Parse(fluidDensity3.Text), SensibleHeat.cp) + " (L/m)";
             }
-            else if (power3.Text !=null && power3.Text !="" && power3.Text!=" ")
+            else if (power3.Text !=null && power3.Text !="" && power3.Text!=" " && cp3.Text != null && cp3.Text != "" && cp3.Text != " ")
             {
                 //通过 SensibleHeat.getSensibleHeatByDeltaT
 

@@ -62,8 +62,8 @@ namespace RGL.Tests
         [Fact]
         public void FlowRate_TextThatIsNoNumber_Throws()
         {
-            // calFlow3_Click with Power but no Cp
-            Assert.Throws<FormatException>(() => SensibleHeat.getSensibleHeatByDeltaT("", "100"));
+            // calFlow2_Click with Cp but Delta T left empty
+            Assert.Throws<FormatException>(() => SensibleHeat.getSensibleHeatByDeltaT("1005", ""));
         }
     }
 }
