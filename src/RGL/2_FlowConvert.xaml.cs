@@ -32,7 +32,7 @@ namespace RGL
 
             string length = Lenght1.Text;
             string width = width1.Text;
-            string flowCFM = flowCFM1.Text;
+            string flowCFM = flowCFM1.Text.Replace(" (ft^3/min)", "");
             string areaunit = lblUnit1.Content.ToString();  
 
             if(length!=null && length.ToString() != "L" &&
@@ -83,7 +83,7 @@ namespace RGL
 
                 //   空气的密度 = 1.169 Kg/m3 = 72.9 lbf ft3
 
-                speed1.Text = Math.Round((_flowCFM / _area), 3).ToString();
+                speed1.Text = Math.Round((_flowCFM * 28.3168 / (1000 * 60) / _area), 3).ToString();
 
                 flowSecond1.Text = Math.Round((_area * double.Parse(speed1.Text) * 1.169), 3).ToString();
                 flowMin1.Text = Math.Round((double.Parse(flowSecond1.Text) * 60), 3).ToString();
@@ -111,7 +111,7 @@ namespace RGL
 
                     flowKGS2.Text = Math.Round((_flowSecond), 3).ToString();
 
-                    flowLS2.Text = Math.Round((_flowSecond * _density * (Math.Pow(10, -3))), 3).ToString();
+                    flowLS2.Text = Math.Round((_flowSecond / _density * (Math.Pow(10, 3))), 3).ToString();
 
                     flowKGM2.Text = Math.Round((_flowSecond * 60), 3).ToString();
 
