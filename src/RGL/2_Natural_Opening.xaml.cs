@@ -42,8 +42,8 @@ namespace RGL
             }
             else
             {
-                this.Case_Length.Text = _Main.Units.Equals("SI") ? "0.1" : "3.937";//default
-                this.Case_Width.Text = _Main.Units.Equals("SI") ? "0.1" : "3.937";
+                this.Case_Length.Text = MainWindow.Units.Equals("SI") ? "0.1" : "3.937";//default
+                this.Case_Width.Text = MainWindow.Units.Equals("SI") ? "0.1" : "3.937";
 
             }
 
@@ -61,7 +61,7 @@ namespace RGL
             }
             else
             {
-                this.Up_Area.Text = _Main.Units.Equals("SI") ? "0.01" : "15.244"; //default;
+                this.Up_Area.Text = MainWindow.Units.Equals("SI") ? "0.01" : "15.244"; //default;
             }
             //Vertical_Area
             if (Double.TryParse(this.Case_Height.Text, out _height) &&
@@ -74,7 +74,7 @@ namespace RGL
             }
             else
             {
-                this.Vertical_Area.Text = _Main.Units.Equals("SI") ? "0.01" : "20.15"; //defalut
+                this.Vertical_Area.Text = MainWindow.Units.Equals("SI") ? "0.01" : "20.15"; //defalut
             }
 
             if (!Double.TryParse(this.Case_Temp2.Text, out _) || !Double.TryParse(this.speed2.Text, out _)
@@ -93,11 +93,11 @@ namespace RGL
             string holeHeat2 = (Heat_flux.getHeatFlux(
                         double.Parse(this.speed2.Text),
                         double.Parse(this.deltaT2.Text)) * Double.Parse(this.Hole_Area2.Text)).ToString();
-            this.Hole_heat2.Text = holeHeat2 + (_Main.Units.Equals("SI") ? "[W]" : "[BTU/hour]");
+            this.Hole_heat2.Text = holeHeat2 + (MainWindow.Units.Equals("SI") ? "[W]" : "[BTU/hour]");
 
             //计算总热
-            this.Rad_heat2.Text = rad + (_Main.Units.Equals("SI") ? "[W]" : "[BTU/hour]");
-            this.Total_heat2.Text = (Double.Parse(rad) + Double.Parse(holeHeat2)).ToString() + (_Main.Units.Equals("SI") ? "[W]" : "[BTU/hour]");
+            this.Rad_heat2.Text = rad + (MainWindow.Units.Equals("SI") ? "[W]" : "[BTU/hour]");
+            this.Total_heat2.Text = (Double.Parse(rad) + Double.Parse(holeHeat2)).ToString() + (MainWindow.Units.Equals("SI") ? "[W]" : "[BTU/hour]");
 
 
             //end of the method
@@ -129,7 +129,7 @@ namespace RGL
 
         private void resetNatural_Click(object sender, RoutedEventArgs e)
         {
-            if (_Main.Units.Equals("SI"))
+            if (MainWindow.Units.Equals("SI"))
             {
                 this.Case_Length.Text = "0.1";
                 this.Case_Width.Text = "0.1";
@@ -153,7 +153,7 @@ namespace RGL
                 this.Hole_heat2.Text = "";
 
             }
-            if (_Main.Units.Equals("IP"))
+            if (MainWindow.Units.Equals("IP"))
             {
                 this.Case_Length.Text = "3.937";
                 this.Case_Width.Text = "3.937";

@@ -31,8 +31,8 @@ namespace RGL
             }
             else
             {
-                this.Case_Length.Text = _Main.Units.Equals("SI") ? "0.1" : "3.937";//default
-                this.Case_Width.Text = _Main.Units.Equals("SI") ? "0.1" : "3.937";
+                this.Case_Length.Text = MainWindow.Units.Equals("SI") ? "0.1" : "3.937";//default
+                this.Case_Width.Text = MainWindow.Units.Equals("SI") ? "0.1" : "3.937";
 
             }
             //无值
@@ -59,7 +59,7 @@ namespace RGL
             }
             else
             {
-                this.Up_Area.Text = _Main.Units.Equals("SI") ? "0.01" : "15.244"; //default;
+                this.Up_Area.Text = MainWindow.Units.Equals("SI") ? "0.01" : "15.244"; //default;
             }
             //Vertical_Area
             if (Double.TryParse(this.Case_Height.Text, out _height) &&
@@ -72,7 +72,7 @@ namespace RGL
             }
             else
             {
-                this.Vertical_Area.Text = _Main.Units.Equals("SI") ? "0.01" : "20.15"; //defalut
+                this.Vertical_Area.Text = MainWindow.Units.Equals("SI") ? "0.01" : "20.15"; //defalut
             }
 
             if (double.TryParse(this.Envir_Temp.Text, out double _enteft))
@@ -141,7 +141,7 @@ namespace RGL
             double powerWidth = Convert.ToDouble(Case_Width.Text);
             double powerHeight = Convert.ToDouble(Case_Height.Text);
 
-            if (_Main.Units.Equals("SI"))
+            if (MainWindow.Units.Equals("SI"))
             {
                 this.Power_Density_m3.Text = (Recorder.SurfacePowerDensityFormula(Convert.ToDouble(Suface_HeatFlux.Text),
                                             powerLength, powerWidth, powerHeight).Item3).ToString() + "[W/m3]";
@@ -162,7 +162,7 @@ namespace RGL
 
             //计算总热
 
-            this.Rad_heat.Text = rad + (_Main.Units.Equals("SI") ? "[W]" : "[BTU/hour]");
+            this.Rad_heat.Text = rad + (MainWindow.Units.Equals("SI") ? "[W]" : "[BTU/hour]");
 
             this.UpCase_conv_heat.Text = upConv + " (W)";
             //匹配文字 可能会造成计算时候异常
@@ -182,10 +182,10 @@ namespace RGL
                  (Convert.ToDouble(downCofficient) * double.Parse(DownCase_Temp.Text) * double.Parse(Up_Area.Text)) +
                 (Convert.ToDouble(verCofficient) * double.Parse(VerticalCase_Temp.Text) * double.Parse(Vertical_Area.Text))).ToString();
 
-            this.Rad_heat2.Text = rad + (_Main.Units.Equals("SI") ? "[W]" : "[BTU/hour]");
+            this.Rad_heat2.Text = rad + (MainWindow.Units.Equals("SI") ? "[W]" : "[BTU/hour]");
 
-            this.Conv_heat2.Text = (Double.Parse(upConv) + Double.Parse(downConv) + Double.Parse(verConv)).ToString() + (_Main.Units.Equals("SI") ? "[W]" : "[BTU/hour]");
-            this.Total_heat2.Text = (Double.Parse(rad) + (Convert.ToDouble(this.Suface_HeatFlux.Text) * (Double.Parse(this.Up_Area.Text) * 2 + Double.Parse(Vertical_Area.Text) * 2)) + Double.Parse(upConv) + Double.Parse(downConv) + Double.Parse(verConv)).ToString() + (_Main.Units.Equals("SI") ? "[W]" : "[BTU/hour]");
+            this.Conv_heat2.Text = (Double.Parse(upConv) + Double.Parse(downConv) + Double.Parse(verConv)).ToString() + (MainWindow.Units.Equals("SI") ? "[W]" : "[BTU/hour]");
+            this.Total_heat2.Text = (Double.Parse(rad) + (Convert.ToDouble(this.Suface_HeatFlux.Text) * (Double.Parse(this.Up_Area.Text) * 2 + Double.Parse(Vertical_Area.Text) * 2)) + Double.Parse(upConv) + Double.Parse(downConv) + Double.Parse(verConv)).ToString() + (MainWindow.Units.Equals("SI") ? "[W]" : "[BTU/hour]");
         }
         //End of the Method
         public static double getConvHeat(double Conv_Cofficient, double Area, double Case_temp, double Envir_Temp)
@@ -231,7 +231,7 @@ namespace RGL
         //这个方法是重置Natural模块的方法
         private void resetNatural_Click(object sender, RoutedEventArgs e)
         {
-            if (_Main.Units.Equals("SI"))
+            if (MainWindow.Units.Equals("SI"))
             {
                 this.Case_Length.Text = "0.1";
                 this.Case_Width.Text = "0.1";
@@ -272,7 +272,7 @@ namespace RGL
                 this.Total_heat.Text = "";
 
             }
-            if (_Main.Units.Equals("IP"))
+            if (MainWindow.Units.Equals("IP"))
             {
                 this.Case_Length.Text = "3.937";
                 this.Case_Width.Text = "3.937";

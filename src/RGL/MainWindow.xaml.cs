@@ -6,11 +6,11 @@ namespace RGL
     /// <summary>
     /// Interaction logic for MainWindow.xaml
     /// </summary>
-    public partial class _Main : Window
+    public partial class MainWindow : Window
     {
         public static string Units = "SI";
 
-        public _Main()
+        public MainWindow()
         {
             InitializeComponent();
         }
