@@ -44,7 +44,7 @@ namespace RGL
                
                
                 double _length, _width, _flowCFM;
-                double _area = 0.0, _areaSQ = 0.0, _ratio= 0.0;
+                double _area = 0.0, _areaSQ = 0.0, _radius= 0.0;
 
 
                 //将文本框中主数 转换为双精度数值
@@ -57,9 +57,9 @@ namespace RGL
                  
                     case MessageBoxResult.Yes:    // the input is consider a round
                         double.TryParse(length, out _length);
-                        _ratio = _length / 2;
-                        _area = Math.PI * Math.Pow(_ratio, 2);
-                        _areaSQ = Math.Pow(_ratio, 2);
+                        _radius = _length / 2;
+                        _area = Math.PI * Math.Pow(_radius, 2);
+                        _areaSQ = Math.Pow(_radius, 2);
 
                         width1.Text = _length.ToString();
 

@@ -75,9 +75,9 @@ namespace RGL
                 this.Vertical_Area.Text = MainWindow.Units.Equals("SI") ? "0.01" : "20.15"; //defalut
             }
 
-            if (double.TryParse(this.Envir_Temp.Text, out double _enteft))
+            if (double.TryParse(this.Envir_Temp.Text, out double _envirTemp))
             {
-                this.Envir_Temp.Text = _enteft.ToString();
+                this.Envir_Temp.Text = _envirTemp.ToString();
             }
             else
             {
@@ -98,7 +98,7 @@ namespace RGL
 
             //计算热通量
             //功率密度计算
-            this.Suface_HeatFlux.Text = (Heat_flux.getFlowSpeedInCase(
+            this.Suface_HeatFlux.Text = (Heat_flux.getSurfaceHeatFlux(
                                         this.Case_Area.Text,
                                         Recorder.FlowRate)).ToString();
 

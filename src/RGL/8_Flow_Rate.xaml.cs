@@ -35,24 +35,24 @@ namespace RGL
                     {//全部有值
                     SensibleHeat.getSensibleHeatByDeltaT(cp1.Text, power1.Text);
 
-                    deltaT1.Text = Math.Round(SensibleHeat.delatT, 3) + "degree";  //名称匹配 防止出错
+                    deltaT1.Text = Math.Round(SensibleHeat.deltaT, 3) + "degree";  //名称匹配 防止出错
 
                     flowMin1.Text = (SensibleHeat.getFlowRate(
                                      SensibleHeat.power,
-                                     SensibleHeat.delatT, 180, SensibleHeat.cp)).ToString();
+                                     SensibleHeat.deltaT, 180, SensibleHeat.cp)).ToString();
 
                     double flowmin = Recorder.ConvertMaxflowFormatMin(
                                      SensibleHeat.power,
-                                     SensibleHeat.delatT, double.Parse(density), SensibleHeat.cp);
+                                     SensibleHeat.deltaT, double.Parse(density), SensibleHeat.cp);
                     double flowhr = Recorder.ConvertMaxflowFormatHr(
                                     SensibleHeat.power,
-                                    SensibleHeat.delatT, double.Parse(density), SensibleHeat.cp);
+                                    SensibleHeat.deltaT, double.Parse(density), SensibleHeat.cp);
                     double flowcfm = Recorder.ConvertMaxflowFormatCFM(
                                     SensibleHeat.power,
-                                    SensibleHeat.delatT, double.Parse(density), SensibleHeat.cp);
+                                    SensibleHeat.deltaT, double.Parse(density), SensibleHeat.cp);
                     double flowlpm = Recorder.ConvertMaxflowFormatLPM(
                                     SensibleHeat.power,
-                                    SensibleHeat.delatT, double.Parse(density), SensibleHeat.cp);
+                                    SensibleHeat.deltaT, double.Parse(density), SensibleHeat.cp);
 
                     flowMin1.Text = Math.Round(flowmin, 3) + " (m3/min)"; //容纳最大流量
                     flowHr1.Text = Math.Round(flowhr, 3) + " (m3/hr)";
@@ -65,25 +65,25 @@ namespace RGL
                     double deltaTValue = 0;
                     deltaTValue = Double.Parse(cp1.Text);
                     SensibleHeat.getSensibleHeat(deltaTValue);
-                    deltaT1.Text = Math.Round(SensibleHeat.delatT, 3).ToString();
+                    deltaT1.Text = Math.Round(SensibleHeat.deltaT, 3).ToString();
                     deltaT1.Text += "degree";
                    
                     flowMin1.Text = (SensibleHeat.getFlowRate(
                                          SensibleHeat.sensibleHeat,
-                                         SensibleHeat.delatT, 180, SensibleHeat.cp)).ToString();
+                                         SensibleHeat.deltaT, 180, SensibleHeat.cp)).ToString();
 
                     double flowmin = Recorder.ConvertMaxflowFormatMin(
                                          SensibleHeat.power,
-                                         SensibleHeat.delatT, double.Parse(density), SensibleHeat.cp);
+                                         SensibleHeat.deltaT, double.Parse(density), SensibleHeat.cp);
                     double flowhr = Recorder.ConvertMaxflowFormatHr(
                                         SensibleHeat.power,
-                                        SensibleHeat.delatT, double.Parse(density), SensibleHeat.cp);
+                                        SensibleHeat.deltaT, double.Parse(density), SensibleHeat.cp);
                     double flowcfm = Recorder.ConvertMaxflowFormatCFM(
                                     SensibleHeat.power,
-                                    SensibleHeat.delatT, double.Parse(density), SensibleHeat.cp);
+                                    SensibleHeat.deltaT, double.Parse(density), SensibleHeat.cp);
                     double flowlpm = Recorder.ConvertMaxflowFormatLPM(
                                     SensibleHeat.power,
-                                    SensibleHeat.delatT, double.Parse(density), SensibleHeat.cp);
+                                    SensibleHeat.deltaT, double.Parse(density), SensibleHeat.cp);
 
                     flowMin1.Text = Math.Round(flowmin, 3) + " (m3/min)"; //容纳最大流量
                     flowHr1.Text = Math.Round(flowhr, 3) + " (m3/hr)";
@@ -176,23 +176,23 @@ namespace RGL
             if(cp3.Text != null && cp3.Text != "" && cp3.Text !=" " && (power3.Text == null || power3.Text == "" || power3.Text == " "))
             {
                 SensibleHeat.getSensibleHeat(double.Parse(cp3.Text));
-                deltaT3.Text = Math.Round(SensibleHeat.delatT, 3).ToString() + "degree";
+                deltaT3.Text = Math.Round(SensibleHeat.deltaT, 3).ToString() + "degree";
 
                 flowMin3.Text = Recorder.ConvertMaxflowFormatMin(
                                     SensibleHeat.sensibleHeat,
-                                    SensibleHeat.delatT, double.Parse(fluidDensity3.Text), SensibleHeat.cp) + "   (m3/min)";
+                                    SensibleHeat.deltaT, double.Parse(fluidDensity3.Text), SensibleHeat.cp) + "   (m3/min)";
 
                 flowHr3.Text = Recorder.ConvertMaxflowFormatHr(
                    SensibleHeat.sensibleHeat,
-                   SensibleHeat.delatT, double.Parse(fluidDensity3.Text), SensibleHeat.cp) + " (m3/hr)";
+                   SensibleHeat.deltaT, double.Parse(fluidDensity3.Text), SensibleHeat.cp) + " (m3/hr)";
 
                 flowCFM3.Text = Recorder.ConvertMaxflowFormatCFM(
                      SensibleHeat.sensibleHeat,
-                     SensibleHeat.delatT, double.Parse(fluidDensity3.Text), SensibleHeat.cp) + " (CFM)";
+                     SensibleHeat.deltaT, double.Parse(fluidDensity3.Text), SensibleHeat.cp) + " (CFM)";
 
                 flowLPM3.Text = Recorder.ConvertMaxflowFormatLPM(
                      SensibleHeat.sensibleHeat,
-                     SensibleHeat.delatT, double.Parse(fluidDensity3.Text), SensibleHeat.cp) + " (L/m)";
+                     SensibleHeat.deltaT, double.Parse(fluidDensity3.Text), SensibleHeat.cp) + " (L/m)";
             }
             else if (power3.Text !=null && power3.Text !="" && power3.Text!=" " && cp3.Text != null && cp3.Text != "" && cp3.Text != " ")
             {
@@ -202,19 +202,19 @@ namespace RGL
 
                 flowMin3.Text = Recorder.ConvertMaxflowFormatMin(
                     double.Parse(power3.Text),
-                    SensibleHeat.delatT, double.Parse(fluidDensity3.Text), double.Parse(cp3.Text)) + " (m3/min)";
+                    SensibleHeat.deltaT, double.Parse(fluidDensity3.Text), double.Parse(cp3.Text)) + " (m3/min)";
 
                 flowHr3.Text = Recorder.ConvertMaxflowFormatHr(
                     double.Parse(power3.Text),
-                    SensibleHeat.delatT, double.Parse(fluidDensity3.Text), double.Parse(cp3.Text)) + " (m3/hr)";
+                    SensibleHeat.deltaT, double.Parse(fluidDensity3.Text), double.Parse(cp3.Text)) + " (m3/hr)";
 
                 flowCFM3.Text = Recorder.ConvertMaxflowFormatCFM(
                     double.Parse(power3.Text),
-                    SensibleHeat.delatT, double.Parse(fluidDensity3.Text), double.Parse(cp3.Text)) + " (CFM)";
+                    SensibleHeat.deltaT, double.Parse(fluidDensity3.Text), double.Parse(cp3.Text)) + " (CFM)";
 
                 flowLPM3.Text = Recorder.ConvertMaxflowFormatLPM(
                     double.Parse(power3.Text),
-                    SensibleHeat.delatT, double.Parse(fluidDensity3.Text), double.Parse(cp3.Text)) + " (L/m)";
+                    SensibleHeat.deltaT, double.Parse(fluidDensity3.Text), double.Parse(cp3.Text)) + " (L/m)";
               
 
             }

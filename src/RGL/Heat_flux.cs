@@ -17,7 +17,7 @@ namespace RGL
         /// <summary>
         /// 机箱表面热通量 (W/m2) = 热流量 (W) / 机箱面积
         /// </summary>
-        public static double getFlowSpeedInCase(string Area, double FlowRate)
+        public static double getSurfaceHeatFlux(string Area, double FlowRate)
         {
             return FlowRate / double.Parse(Area);
         }

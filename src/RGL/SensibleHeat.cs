@@ -7,7 +7,7 @@ namespace RGL
     {
         public static double cp;
         public static double power;
-        public static double delatT;
+        public static double deltaT;
         public static double sensibleHeat;
 
         /// <summary>
@@ -16,8 +16,8 @@ namespace RGL
         public static void getSensibleHeat(double cp)
         {
             SensibleHeat.cp = cp;
-            delatT = 5.0 / 9;
-            sensibleHeat = cp * delatT;
+            deltaT = 5.0 / 9;
+            sensibleHeat = cp * deltaT;
             power = sensibleHeat;
         }
 
