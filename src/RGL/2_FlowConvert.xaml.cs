@@ -33,13 +33,12 @@ namespace RGL
             string length = Lenght1.Text;
             string width = width1.Text;
             string flowCFM = flowCFM1.Text.Replace(" (ft^3/min)", "");
-            string areaunit = lblUnit1.Content.ToString();  
 
-            if(length!=null && length.ToString() != "L" &&
+            if(length!=null && length != "L" &&
                 width!=null &&
-                width.ToString()!="W" &&
+                width!="W" &&
                 flowCFM1.Text != null && 
-                flowCFM1.Text.ToString() !="Flow-CFM")
+                flowCFM1.Text !="Flow-CFM")
             {
                
                
@@ -92,7 +91,7 @@ namespace RGL
                 flowCFM1.Text = flowCFM + " (ft^3/min)";
             }
             
-            else if(flowSecond1.Text != null && flowSecond1.Text.ToString() != "Flow-m3/s")
+            else if(flowSecond1.Text != null && flowSecond1.Text != "Flow-m3/s")
             {              
                 //准备空间
                 double _flowSecond, _density;

@@ -62,9 +62,7 @@ namespace RGL
                     else
                     {
                     //有CP 无功率
-                    double deltaTValue = 0;
-                    deltaTValue = Double.Parse(cp1.Text);
-                    SensibleHeat.getSensibleHeat(deltaTValue);
+                    SensibleHeat.getSensibleHeat(Double.Parse(cp1.Text));
                     deltaT1.Text = Math.Round(SensibleHeat.deltaT, 3).ToString();
                     deltaT1.Text += "degree";
                    
